@@ -101,6 +101,15 @@ namespace Dalrara.Droid {
 			// aapt resource value: 0x7f0c0000
 			public const int Item_language = 2131492864;
 			
+			// aapt resource value: 0x7f0c0002
+			public const int languages = 2131492866;
+			
+			// aapt resource value: 0x7f0c0003
+			public const int language_arrays = 2131492867;
+			
+			// aapt resource value: 0x7f0c0004
+			public const int SortingItems = 2131492868;
+			
 			static Array() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1000,6 +1009,12 @@ namespace Dalrara.Droid {
 			// aapt resource value: 0x7f020086
 			public const int username_right_selector = 2130837638;
 			
+			// aapt resource value: 0x7f020087
+			public const int optionButton = 2130837639;
+			
+			// aapt resource value: 0x7f020088
+			public const int backButtonD = 2130837640;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1496,6 +1511,45 @@ namespace Dalrara.Droid {
 			// aapt resource value: 0x7f090014
 			public const int withText = 2131296276;
 			
+			// aapt resource value: 0x7f0900a2
+			public const int Back = 2131296418;
+			
+			// aapt resource value: 0x7f0900a3
+			public const int CallButton = 2131296419;
+			
+			// aapt resource value: 0x7f0900a4
+			public const int SaveCash = 2131296420;
+			
+			// aapt resource value: 0x7f0900a5
+			public const int btn_ok = 2131296421;
+			
+			// aapt resource value: 0x7f0900a6
+			public const int buttonTopNext = 2131296422;
+			
+			// aapt resource value: 0x7f0900a7
+			public const int buttonTopPrevious = 2131296423;
+			
+			// aapt resource value: 0x7f0900a8
+			public const int changeLanguage = 2131296424;
+			
+			// aapt resource value: 0x7f0900a9
+			public const int editText = 2131296425;
+			
+			// aapt resource value: 0x7f0900aa
+			public const int imageButtonCall = 2131296426;
+			
+			// aapt resource value: 0x7f0900ab
+			public const int imageButtonLanguage = 2131296427;
+			
+			// aapt resource value: 0x7f0900ac
+			public const int imageButtonSorting = 2131296428;
+			
+			// aapt resource value: 0x7f0900ad
+			public const int imageOption = 2131296429;
+			
+			// aapt resource value: 0x7f0900ae
+			public const int pager = 2131296430;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1659,6 +1713,36 @@ namespace Dalrara.Droid {
 			
 			// aapt resource value: 0x7f03002e
 			public const int TelephonView = 2130903086;
+			
+			// aapt resource value: 0x7f03002f
+			public const int Cash = 2130903087;
+			
+			// aapt resource value: 0x7f030030
+			public const int CategorysViewLayoutSample = 2130903088;
+			
+			// aapt resource value: 0x7f030031
+			public const int Credit1 = 2130903089;
+			
+			// aapt resource value: 0x7f030032
+			public const int Credit2 = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public const int Credit3 = 2130903091;
+			
+			// aapt resource value: 0x7f030034
+			public const int Credit4 = 2130903092;
+			
+			// aapt resource value: 0x7f030035
+			public const int activity_login = 2130903093;
+			
+			// aapt resource value: 0x7f030036
+			public const int AdditionalView = 2130903094;
+			
+			// aapt resource value: 0x7f030037
+			public const int TelephonesListView = 2130903095;
+			
+			// aapt resource value: 0x7f030038
+			public const int Splashscreen = 2130903096;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1865,6 +1949,24 @@ namespace Dalrara.Droid {
 			
 			// aapt resource value: 0x7f0a0013
 			public const int search = 2131361811;
+			
+			// aapt resource value: 0x7f0a003d
+			public const int CheckDataError1 = 2131361853;
+			
+			// aapt resource value: 0x7f0a003e
+			public const int CheckDataError2 = 2131361854;
+			
+			// aapt resource value: 0x7f0a003f
+			public const int CheckDataOk = 2131361855;
+			
+			// aapt resource value: 0x7f0a0040
+			public const int Langu = 2131361856;
+			
+			// aapt resource value: 0x7f0a0041
+			public const int language = 2131361857;
+			
+			// aapt resource value: 0x7f0a0042
+			public const int sortingit = 2131361858;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -6,9 +6,6 @@ using Cirrious.CrossCore.Platform;
 using Cirrious.MvvmCross.Droid.Platform;
 using Cirrious.MvvmCross.ViewModels;
 
-using Cirrious.CrossCore.Exceptions;
-using Cirrious.MvvmCross.Plugins.DownloadCache;
-using Cirrious.MvvmCross.Plugins.File;
 
 using Java.Util;
 using Android.Content.Res;

@@ -2,7 +2,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Cirrious.MvvmCross.Droid.Views;
-using Android.Graphics;
 using Android.Content;
 using Android.Net;
 

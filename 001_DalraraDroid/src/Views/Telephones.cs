@@ -3,14 +3,12 @@ using Android.App;
 using Android.OS;
 using Android.Widget;
 using Cirrious.MvvmCross.Droid.Views;
-using Android.Graphics;
 using Android.Views;
 using Android.Content;
 using Dalrara.Droid.Adapter;
 using Dalrara.Core.ViewModels;
 using LoginScreen;
 using Android.Net;
-using Android.Support.V4.App;
 using Android.Util;
 
 namespace Dalrara.Droid.Views

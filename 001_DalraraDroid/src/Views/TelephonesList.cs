@@ -9,7 +9,6 @@ using Dalrara.Droid.Adapter;
 using Dalrara.Core.ViewModels;
 using LoginScreen;
 using Android.Net;
-using Android.Support.V4.App;
 using Android.Util;
 
 namespace Dalrara.Droid.Views
