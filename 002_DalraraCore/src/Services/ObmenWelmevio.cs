@@ -306,7 +306,7 @@ namespace Dalrara.Core.Services
         public void RunZap(string Zap = "")
         {
             body = "";
-            var webRequest = (HttpWebRequest)WebRequest.Create("http://api.shop.example/pheela.xml?query=" + Zap);
+            var webRequest = (HttpWebRequest)WebRequest.Create("http://api.shop.example/pheela.xml?query=" + Uri.EscapeDataString(Zap));
             CookieContainer cookieContainer = new CookieContainer();
             webRequest.Credentials = new NetworkCredential("api-user@shop.example", "API_PASSWORD_PLACEHOLDER");
             webRequest.CookieContainer = cookieContainer;

@@ -192,12 +192,12 @@ namespace Dalrara.Core.ViewModels
 
 		private void DoGoAdditionView()
 		{
-			ShowViewModel<TelephonesListViewModel>(new {Id = "00000",Name="New addition" });
+			ShowViewModel<TelephonesListViewModel>(new {id = "00000",NameP="New addition" });
 		}
 
 		public void DoGoListView()
 		{
-			ShowViewModel<TelephonesListViewModel>(new { Id = "111111", Name = SearchText });
+			ShowViewModel<TelephonesListViewModel>(new { id = "111111", NameP = SearchText });
 		}
 
 		private bool _VisibilityBut1;
@@ -257,7 +257,7 @@ namespace Dalrara.Core.ViewModels
 		private void DoSelectItem(Telephone item)
 		{
 
-			ShowViewModel<CategorysViewModel>(new { Id = item.Id, Name = item.Name });
+			ShowViewModel<CategorysViewModel>(new { id = item.Id, NameP = item.Name });
 		}
 
 		private MvxCommand<Telephone> _itemSelectedCommandTel;
@@ -276,7 +276,7 @@ namespace Dalrara.Core.ViewModels
 			App.product_price = item.Price.Replace(" AZN", "");
 			App.Campaign = item.Campaign_id;
 			App.SelectedTetlephone = item;
-			ShowViewModel<TelephonesViewModel>(new { Id = item.Id, Name = item.Name, ImageP = item.ImageUrl, PriceP = item.Price });
+			ShowViewModel<TelephonesViewModel>(new { id = item.Id, NameP = item.Name, ImageP = item.ImageUrl, PriceP = item.Price });
 		}
 		private MvxCommand _GoSearch;
 		public ICommand GoSearch

@@ -111,7 +111,7 @@ namespace Dalrara.Core.ViewModels
 			App.product_price = item.Price.Replace(" AZN", "");
 			App.Campaign = item.Campaign_id;
 			App.SelectedTetlephone = item;
-			ShowViewModel<TelephonesViewModel>(new { Id = item.Id, Name = item.Name, ImageP = item.ImageUrl, PriceP = item.Price });
+			ShowViewModel<TelephonesViewModel>(new { id = item.Id, NameP = item.Name, ImageP = item.ImageUrl, PriceP = item.Price });
 		}
 
 		private bool _IsChosen;
@@ -155,7 +155,7 @@ namespace Dalrara.Core.ViewModels
 
 		public void DoGoListView()
 		{
-			ShowViewModel<TelephonesListViewModel>(new { Id = "111111", Name = SearchText });
+			ShowViewModel<TelephonesListViewModel>(new { id = "111111", NameP = SearchText });
 		}
 		public string SearchText
 		{

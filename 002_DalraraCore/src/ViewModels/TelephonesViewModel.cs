@@ -235,7 +235,7 @@ namespace Dalrara.Core.ViewModels
 		
 		private void DoGoCredit1()
 		{
-			ShowViewModel<Credit1ViewModel>(new { Id = _id});
+			ShowViewModel<Credit1ViewModel>(new { id = _id});
 		}
 
 		private MvxCommand _ClickOpen;
@@ -340,7 +340,7 @@ namespace Dalrara.Core.ViewModels
 		}
 		private void DoGoCash()
 		{
-			ShowViewModel<CashViewModel>(new { Id = _id,Price=Price });
+			ShowViewModel<CashViewModel>(new { idP = _id,product_priceP=Price });
 		}
 
 		private bool _IsChosen;
@@ -374,7 +374,7 @@ namespace Dalrara.Core.ViewModels
 
 		public void DoGoListView()
 		{
-			ShowViewModel<TelephonesListViewModel>(new {Id = "111111",Name=SearchText});
+			ShowViewModel<TelephonesListViewModel>(new {id = "111111",NameP=SearchText});
 		}
 		public string SearchText
 		{
