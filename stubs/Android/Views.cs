@@ -27,7 +27,6 @@ namespace Android.Views
 
     public enum Keycode
     {
-        Unknown = 0,
         Enter = 66
     }
 
@@ -47,11 +46,6 @@ namespace Android.Views
 
         public KeyEventActions Action { get; private set; }
         public Keycode KeyCode { get; private set; }
-
-        /// <summary>
-        /// The character that a character key types.
-        /// </summary>
-        internal char Character { get; set; }
     }
 
     public class Window
@@ -100,24 +94,15 @@ namespace Android.Views
         }
 
         /// <summary>
-        /// As on Xamarin.Android: a KeyPress handler consumes the key unless it sets Handled to false;
-        /// an unconsumed key goes to the view itself.
+        /// As on Xamarin.Android: a KeyPress handler consumes the key unless it sets Handled to false.
         /// </summary>
         public bool DispatchKeyEvent(KeyEvent e)
         {
-            if (KeyPress != null)
-            {
-                var args = new KeyEventArgs(true, e.KeyCode, e);
-                KeyPress(this, args);
-                if (args.Handled)
-                    return true;
-            }
-            return e.Action == KeyEventActions.Down && OnKeyDown(e.KeyCode, e);
-        }
-
-        public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e)
-        {
-            return false;
+            if (KeyPress == null)
+                return false;
+            var args = new KeyEventArgs(true, e.KeyCode, e);
+            KeyPress(this, args);
+            return args.Handled;
         }
 
         public T FindViewById<T>(int id) where T : View
@@ -244,18 +229,6 @@ namespace Android.Widget
     {
         public EditText(Context context, IAttributeSet attrs = null) : base(context, attrs)
         {
-        }
-
-        /// <summary>
-        /// A character key types its character at the end of the text.
-        /// </summary>
-        public override bool OnKeyDown(Keycode keyCode, KeyEvent e)
-        {
-            if (e.Character == '\0')
-                return false;
-            Text = (Text ?? "") + e.Character;
-            RaiseValueChanged("Text");
-            return true;
         }
     }
 

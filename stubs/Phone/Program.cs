@@ -1,7 +1,7 @@
 // Stand-in for the phone (not Android): installs the app from its built assembly, launches its activity
 // marked MainLauncher = true on the stand-in device (stubs/Android), then reads one command a line from
 // standard input and prints the screen after each (../shared/DESIGN.md, "The phone"):
-//   show | tap ID | type ID TEXT | key ID Enter | item ID N | page ID N | choose N | date YYYY-MM-DD
+//   show | tap ID | type ID TEXT (as a soft keyboard enters it) | key ID Enter | item ID N | page ID N | choose N | date YYYY-MM-DD
 //   | back | wait MS | quit
 // An exception that the app lets through on the user interface thread stops it, as on the device.
 using System;
@@ -110,13 +110,8 @@ static class Phone
                 var edit = view as EditText;
                 if (edit == null)
                     return words[1] + " is not an EditText";
-                edit.Text = "";
+                edit.Text = words.Length > 2 ? words[2] : "";
                 edit.RaiseValueChanged("Text");
-                foreach (var character in words.Length > 2 ? words[2] : "")
-                {
-                    edit.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, Keycode.Unknown) { Character = character });
-                    edit.DispatchKeyEvent(new KeyEvent(KeyEventActions.Up, Keycode.Unknown) { Character = character });
-                }
                 return null;
             case "key":
                 if (words.Length < 3 || words[2] != "Enter")

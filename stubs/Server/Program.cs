@@ -15,7 +15,8 @@ using Microsoft.Extensions.Logging;
 using MySqlConnector;
 
 var builder = WebApplication.CreateBuilder(args);
-builder.Logging.SetMinimumLevel(LogLevel.Warning);
+// Each request is logged (its request line) on the standard output.
+builder.Logging.SetMinimumLevel(LogLevel.Warning).AddFilter("Microsoft.AspNetCore.Hosting.Diagnostics", LogLevel.Information);
 var app = builder.Build();
 app.Urls.Add("http://127.0.0.1:" + (app.Configuration["port"] ?? "5080"));
 var connectionString = app.Configuration.GetConnectionString("Shop")

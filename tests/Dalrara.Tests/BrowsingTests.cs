@@ -150,11 +150,11 @@ namespace Dalrara.Tests
         {
             using (var phone = Start())
             {
-                phone.Until("item phones 0", s => phone.Items("pager").Length == 3 && phone.View("rating").Contains("320"));
+                phone.Until("item phones 0", s => phone.Items("pager").Length == 3 && phone.View("rating").Contains("320")
+                    && !phone.View("buttonTopNext").EndsWith("hidden"));
                 Assert.Contains("\"Samsung Galaxy S4\"", phone.View("name"));
                 Assert.Contains("\"450 AZN\"", phone.View("price"));
                 Assert.Equal(new[] { "http://shop.example/images/catalog/s4.jpg", "http://shop.example/images/catalog/s4_back.jpg", "http://shop.example/images/catalog/s4_side.jpg" }, phone.Items("pager"));
-                Assert.DoesNotContain("hidden", phone.View("buttonTopNext"));
                 Assert.EndsWith("hidden", phone.View("parameters"));
                 Assert.Contains("image=optionButton", phone.View("imageOption"));
 

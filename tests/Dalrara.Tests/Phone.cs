@@ -41,6 +41,7 @@ namespace Dalrara.Tests
     public class ShopServer : IDisposable
     {
         readonly Process _process;
+        readonly System.Collections.Generic.List<string> _log = new System.Collections.Generic.List<string>();
 
         public ShopServer()
         {
@@ -53,7 +54,7 @@ namespace Dalrara.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             });
-            _process.OutputDataReceived += (sender, e) => { };
+            _process.OutputDataReceived += (sender, e) => { lock (_log) _log.Add(e.Data); };
             _process.ErrorDataReceived += (sender, e) => { };
             _process.BeginOutputReadLine();
             _process.BeginErrorReadLine();
@@ -73,6 +74,26 @@ namespace Dalrara.Tests
         }
 
         public int Port { get; private set; }
+
+        /// <summary>
+        /// How many requests the server has logged whose request line holds the text.
+        /// </summary>
+        public int Requests(string text)
+        {
+            lock (_log)
+                return _log.Count(l => l != null && l.Contains("Request starting") && l.Contains(text));
+        }
+
+        /// <summary>
+        /// Waits, ten seconds at most, until the server has logged that many such requests; no more.
+        /// </summary>
+        public void AwaitRequests(string text, int count)
+        {
+            var deadline = DateTime.Now.AddSeconds(10);
+            while (Requests(text) < count && DateTime.Now < deadline)
+                System.Threading.Thread.Sleep(50);
+            Assert.Equal(count, Requests(text));
+        }
 
         /// <summary>
         /// Rows of the shop's database, read through the server's query endpoint.
