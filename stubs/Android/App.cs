@@ -36,11 +36,8 @@ namespace Android.App
 
     public class ActionBar
     {
-        public bool IsShowing { get; private set; }
-
         public void Hide()
         {
-            IsShowing = false;
         }
     }
 

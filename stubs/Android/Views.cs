@@ -50,12 +50,10 @@ namespace Android.Views
 
     public class Window
     {
-        public WindowManagerFlags Flags { get; private set; }
         public View DecorView { get; internal set; }
 
         public void AddFlags(WindowManagerFlags flags)
         {
-            Flags |= flags;
         }
     }
 
@@ -63,10 +61,8 @@ namespace Android.Views
     {
         public View(Context context, IAttributeSet attrs = null)
         {
-            Context = context;
         }
 
-        public Context Context { get; private set; }
         public int Id { get; set; }
         public ViewStates Visibility { get; set; }
         internal ViewGroup Parent { get; set; }

@@ -72,8 +72,10 @@ static class Phone
                     dialog.Dismiss();
                 return null;
             case "wait":
+                if (words.Length < 2 || !int.TryParse(words[1], out number))
+                    return "wait MS";
                 var watch = Stopwatch.StartNew();
-                while (watch.ElapsedMilliseconds < int.Parse(words[1]))
+                while (watch.ElapsedMilliseconds < number)
                 {
                     Device.RunPending();
                     Thread.Sleep(10);
@@ -81,15 +83,18 @@ static class Phone
                 return null;
             case "choose":
                 var alert = Dialog() as AlertDialog;
-                if (alert == null || alert.Items == null || !int.TryParse(words[1], out number) || number < 0 || number >= alert.Items.Length)
+                if (alert == null || alert.Items == null || words.Length < 2 || !int.TryParse(words[1], out number) || number < 0 || number >= alert.Items.Length)
                     return "no such item in an open dialog";
                 alert.Choose(number);
                 return null;
             case "date":
                 var picker = Dialog() as DatePickerDialog;
+                DateTime date;
                 if (picker == null)
                     return "no date picker is open";
-                picker.SetDate(DateTime.ParseExact(words[1], "yyyy-MM-dd", CultureInfo.InvariantCulture));
+                if (words.Length < 2 || !DateTime.TryParseExact(words[1], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                    return "date YYYY-MM-DD";
+                picker.SetDate(date);
                 return null;
         }
         if (words.Length < 2)
