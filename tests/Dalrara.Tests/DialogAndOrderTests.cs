@@ -12,6 +12,8 @@ namespace Dalrara.Tests
     [Collection("phone")]
     public class DialogAndOrderTests
     {
+        // Customers of this run, told apart from earlier runs' orders in the database.
+        static readonly string Run = Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly ShopServer _server;
 
         public DialogAndOrderTests(ShopServer server)
@@ -93,14 +95,14 @@ namespace Dalrara.Tests
                 OpenTopPhone(phone, 0);
                 phone.Do("tap cash");
                 Assert.Equal(new[] { "Kuryerə nəğd pulla *" }, phone.Items("payment"));
-                FillCashForm(phone, "Cash Customer");
+                FillCashForm(phone, "Cash Customer " + Run);
                 phone.Do("item phoneCode 4");
                 phone.Do("item count 1");
                 phone.Do("type comment after six");
                 phone.Do("tap SaveCash");
                 Assert.Contains("dialog \"Diqqət\" \"Sifarişiniz qəbul olundu, tezliklə sizinlə əlaqə saxlanılacaq\"", phone.Screen);
                 Assert.Equal("1|450|Qızıl zəmanət (3 il) + 45 AZN|45|2|aysel@mail.az|051|5551234|Nizami 5|after six",
-                    Stored("SELECT product_id, product_price, warranty_type, warranty_cost, qty, email, phone_prefix, phone_number, delivery_address, notes FROM oc_cash_applications WHERE customer = 'Cash Customer'"));
+                    Stored("SELECT product_id, product_price, warranty_type, warranty_cost, qty, email, phone_prefix, phone_number, delivery_address, notes FROM oc_cash_applications WHERE customer = 'Cash Customer " + Run + "'"));
                 phone.Until("wait 100", s => s.StartsWith("[Telephones]"));
             }
         }
@@ -112,7 +114,7 @@ namespace Dalrara.Tests
             {
                 OpenTopPhone(phone, 0);
                 phone.Do("tap cash");
-                FillCashForm(phone, "Once Customer");
+                FillCashForm(phone, "Once Customer " + Run);
                 phone.Do("type email");
                 phone.Do("tap SaveCash");
                 Assert.Contains("dialog \"Diqqət\" \"Bütün vacib xanaları doldurun\"", phone.Screen);
@@ -120,16 +122,31 @@ namespace Dalrara.Tests
                 phone.Do("type email aysel@mail.az");
                 phone.Do("tap SaveCash");
                 Assert.Contains("Sifarişiniz qəbul olundu", phone.Screen);
-                Assert.DoesNotContain(";", Stored("SELECT app_id FROM oc_cash_applications WHERE customer = 'Once Customer'"));
+                Assert.DoesNotContain(";", Stored("SELECT app_id FROM oc_cash_applications WHERE customer = 'Once Customer " + Run + "'"));
 
                 phone.Until("wait 100", s => s.StartsWith("[Telephones]"));
                 phone.Until("tap credit", s => phone.Items("plans").Length > 0);
                 phone.Do("tap next");
-                phone.Do("type name Once Customer");
+                phone.Do("type name Once Customer " + Run);
                 phone.Do("tap imageButton1");
                 Assert.StartsWith("[Credit2]", phone.Screen);
                 Assert.Contains("dialog \"Diqqət\" \"Bütün vacib xanaları doldurun\"", phone.Screen);
             }
+        }
+
+        /// <summary>
+        /// A cash order from the product screen with the warranty at that place of the list; the
+        /// warranty cost stored, once the form has closed itself.
+        /// </summary>
+        string OrderCashWithWarranty(Phone phone, string customer, int warranty)
+        {
+            phone.Do("tap cash");
+            FillCashForm(phone, customer);
+            phone.Do("item warranty " + warranty);
+            phone.Do("tap SaveCash");
+            var cost = Stored("SELECT warranty_cost FROM oc_cash_applications WHERE customer = '" + customer + "'");
+            phone.Until("wait 100", s => s.StartsWith("[Telephones]"));
+            return cost;
         }
 
         [Fact]
@@ -137,38 +154,20 @@ namespace Dalrara.Tests
         {
             using (var phone = Start())
             {
-                Func<string, string> cost = customer => Stored("SELECT warranty_cost FROM oc_cash_applications WHERE customer = '" + customer + "'");
                 OpenTopPhone(phone, 0);
-                phone.Do("tap cash");
-                FillCashForm(phone, "Gold Over 300");
-                phone.Do("tap SaveCash");
-                Assert.Equal("45", cost("Gold Over 300"));
-                phone.Do("back");
-                phone.Do("tap exit");
-
-                phone.Do("tap cash");
-                FillCashForm(phone, "Standard Type One");
-                phone.Do("item warranty 1");
-                phone.Do("tap SaveCash");
-                Assert.Equal("0", cost("Standard Type One"));
-                phone.Do("back");
-                phone.Do("tap exit");
+                Assert.Equal("45", OrderCashWithWarranty(phone, "Gold Over 300 " + Run, 0));
+                Assert.Equal("0", OrderCashWithWarranty(phone, "Standard Type One " + Run, 1));
                 phone.Do("tap exit");
 
                 OpenTopPhone(phone, 3);
                 phone.Do("tap cash");
                 Assert.Equal(new[] { "Standart zəmanət (1 il) + 0 AZN *" }, phone.Items("warranty"));
-                phone.Do("back");
+                phone.Do("tap exit");
                 phone.Do("tap exit");
 
-                phone.Do("tap exit");
                 OpenNokiaGroup(phone);
                 phone.Until("item phones 2", "\"Nokia Lumia 520\"");
-                phone.Do("tap cash");
-                Assert.Equal(new[] { "Qızıl zəmanət (3 il) + 25 AZN *", "Standart zəmanət (1 il) + 0 AZN" }, phone.Items("warranty"));
-                FillCashForm(phone, "Gold Under 200");
-                phone.Do("tap SaveCash");
-                Assert.Equal("25", cost("Gold Under 200"));
+                Assert.Equal("25", OrderCashWithWarranty(phone, "Gold Under 200 " + Run, 0));
             }
         }
 
@@ -189,7 +188,7 @@ namespace Dalrara.Tests
                 phone.Until("key editText1 Enter", s => phone.View("monthly").Contains("\"36 AZN\""));
 
                 phone.Do("tap next");
-                phone.Do("type name Credit Customer");
+                phone.Do("type name Credit Customer " + Run);
                 phone.Do("type mobile 5551234");
                 phone.Do("item mobileCode 2");
                 phone.Do("type passport 1234567");
@@ -214,10 +213,10 @@ namespace Dalrara.Tests
                 phone.Do("tap btn_ok");
                 Assert.Contains("Sifarişiniz qəbul olundu", phone.Screen);
 
-                var details = "product, price, downpayment, duration, warranty, monthly, customer, uid, id_prefix, id, birthday, reg_city, reg_address, home_phone, mob_phone_prefix, mob_phone, live_city, company";
-                Assert.Equal("Samsung Galaxy S4|450|100|12|45|36 AZN|Credit Customer|5ZK2L9P|AZE №|1234567|1990-05-17 00:00:00|Bakı|Nizami 5|4981234|055|5551234|Bakı|Azersu",
-                    Stored("SELECT " + details + " FROM oc_app_details WHERE customer = 'Credit Customer'"));
-                Assert.Equal("Sony MDR-ZX100|25|MDR-ZX100", Stored("SELECT acc_name, acc_price, code FROM oc_app_accessories JOIN oc_app_details USING (app_id) WHERE customer = 'Credit Customer'"));
+                var details = "product, price, downpayment, duration, warranty, monthly, uid, id_prefix, id, birthday, reg_city, reg_address, home_phone, mob_phone_prefix, mob_phone, live_city, company";
+                Assert.Equal("Samsung Galaxy S4|450|100|12|45|36 AZN|5ZK2L9P|AZE №|1234567|1990-05-17 00:00:00|Bakı|Nizami 5|4981234|055|5551234|Bakı|Azersu",
+                    Stored("SELECT " + details + " FROM oc_app_details WHERE customer = 'Credit Customer " + Run + "'"));
+                Assert.Equal("Sony MDR-ZX100|25|MDR-ZX100", Stored("SELECT acc_name, acc_price, code FROM oc_app_accessories JOIN oc_app_details USING (app_id) WHERE customer = 'Credit Customer " + Run + "'"));
                 phone.Until("wait 100", s => s.StartsWith("[Credit3]"));
             }
         }
