@@ -127,9 +127,11 @@ namespace Dalrara.Tests
         readonly Process _process;
         readonly BlockingCollection<string> _lines = new BlockingCollection<string>();
         readonly StringBuilder _log = new StringBuilder();
+        readonly bool _ownDataDirectory;
 
         public Phone(ShopServer server, string language = "az_AZ.UTF-8", string dataDirectory = null)
         {
+            _ownDataDirectory = dataDirectory == null;
             DataDirectory = dataDirectory ?? Path.Combine(Path.GetTempPath(), "dalrara-test-" + Guid.NewGuid().ToString("N"));
             var start = new ProcessStartInfo("dotnet", "\"" + Build.Output("stubs/Phone", "Phone.dll") + "\" \"" + Build.Output("001_DalraraDroid", "Dalrara.Droid.dll") + "\"")
             {
@@ -221,6 +223,8 @@ namespace Dalrara.Tests
                 if (!_process.WaitForExit(5000))
                     _process.Kill(true);
             }
+            if (_ownDataDirectory && Directory.Exists(DataDirectory))
+                Directory.Delete(DataDirectory, true);
         }
     }
 }
