@@ -23,5 +23,5 @@ CREATE USER IF NOT EXISTS 'dalrara'@'127.0.0.1' IDENTIFIED BY 'dalrara';
 GRANT ALL ON dalrara.* TO 'dalrara'@'localhost';
 GRANT ALL ON dalrara.* TO 'dalrara'@'127.0.0.1';
 SQL
-mariadb dalrara < "$here/Server/schema.sql"
-mariadb dalrara < "$here/Server/seed.sql"
+mariadb --default-character-set=utf8mb4 dalrara < "$here/Server/schema.sql"
+mariadb --default-character-set=utf8mb4 dalrara < "$here/Server/seed.sql"
