@@ -67,6 +67,11 @@ namespace Android.App
             OnCreate(savedInstanceState);
         }
 
+        internal void PerformResume()
+        {
+            OnResume();
+        }
+
         internal void PerformDestroy()
         {
             Dialogs.Clear();
@@ -74,6 +79,10 @@ namespace Android.App
         }
 
         protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnResume()
         {
         }
 

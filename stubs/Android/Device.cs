@@ -125,6 +125,8 @@ namespace Android.App
             activity.Intent = intent;
             BackStack.Add(activity);
             activity.PerformCreate(null);
+            if (Top == activity)
+                activity.PerformResume();
             var attribute = previous == null ? null : previous.GetType().GetCustomAttribute<ActivityAttribute>();
             if (attribute != null && attribute.NoHistory && BackStack.Contains(previous))
                 Finish(previous);
@@ -132,8 +134,12 @@ namespace Android.App
 
         public static void Finish(Activity activity)
         {
-            if (BackStack.Remove(activity))
-                activity.PerformDestroy();
+            var wasTop = Top == activity;
+            if (!BackStack.Remove(activity))
+                return;
+            activity.PerformDestroy();
+            if (wasTop && Top != null)
+                Top.PerformResume();
         }
 
         /// <summary>
@@ -153,6 +159,8 @@ namespace Android.App
                 BackStack[index] = fresh;
                 activity.PerformDestroy();
                 fresh.PerformCreate(new Bundle());
+                if (Top == fresh)
+                    fresh.PerformResume();
             });
         }
 

@@ -196,6 +196,16 @@ namespace Dalrara.Tests
                 phone.Until("item categories 0", s => phone.Items("groups").Length > 0);
                 phone.Until("item groups 0", s => phone.Items("phones").Length > 0);
                 phone.Until("item phones 0", "[Telephones]");
+                phone.Until("tap credit", s => phone.Items("plans").Length > 0);
+                phone.Do("tap next");
+                foreach (var field in new[] { "name", "mobile", "passport", "pin" })
+                    phone.Do("type " + field + " 1");
+                phone.Do("tap imageButton1");
+                phone.Do("tap client");
+                Assert.StartsWith("[Credit4]", phone.Do("tap imageButton1"));
+                Assert.StartsWith("[Credit2]", phone.Do("tap exitApp"));
+                Assert.StartsWith("[Credit1]", phone.Do("tap exit"));
+                Assert.StartsWith("[Telephones]", phone.Do("tap exit"));
                 Assert.StartsWith("[TelephonesList]", phone.Do("tap exit"));
                 Assert.StartsWith("[CategorysView]", phone.Do("tap exit"));
                 Assert.StartsWith("[FirstView]", phone.Do("tap exit"));

@@ -85,6 +85,11 @@ namespace Dalrara.Droid.Views
             // Computes the sum once at start, before any key is pressed.
             ViewModel.RefreshSumm();
         }
+        protected override void OnResume()
+        {
+            base.OnResume();
+            CloseViewModel();
+        }
         void CloseViewModel()
         {
 

@@ -85,6 +85,11 @@ namespace Dalrara.Droid.Views
             };
 
         }
+        protected override void OnResume()
+        {
+            base.OnResume();
+            CloseViewModel();
+        }
         void CloseViewModel()
         {
 

@@ -73,6 +73,11 @@ namespace Dalrara.Droid.Views
             };
 
         }
+        protected override void OnResume()
+        {
+            base.OnResume();
+            CloseViewModel();
+        }
         void CloseViewModel()
         {
 
