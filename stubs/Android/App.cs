@@ -65,6 +65,8 @@ namespace Android.App
         internal void PerformCreate(Bundle savedInstanceState)
         {
             OnCreate(savedInstanceState);
+            if (Device.Top == this)
+                OnResume();
         }
 
         internal void PerformResume()

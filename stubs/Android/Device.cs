@@ -125,8 +125,6 @@ namespace Android.App
             activity.Intent = intent;
             BackStack.Add(activity);
             activity.PerformCreate(null);
-            if (Top == activity)
-                activity.PerformResume();
             var attribute = previous == null ? null : previous.GetType().GetCustomAttribute<ActivityAttribute>();
             if (attribute != null && attribute.NoHistory && BackStack.Contains(previous))
                 Finish(previous);
@@ -159,8 +157,6 @@ namespace Android.App
                 BackStack[index] = fresh;
                 activity.PerformDestroy();
                 fresh.PerformCreate(new Bundle());
-                if (Top == fresh)
-                    fresh.PerformResume();
             });
         }
 
