@@ -243,25 +243,19 @@ namespace Dalrara.Tests
                 phone.Do("choose 0");
                 Assert.Equal(new[] { "Kuryerə nəğd pulla *" }, phone.Items("payment"));
                 Assert.Equal(new[] { "Qızıl zəmanət (3 il) + 45 AZN *", "Standart zəmanət (1 il) + 0 AZN" }, phone.Items("warranty"));
-                phone.Do("tap button1");
-                phone.Do("choose 1");
                 phone.Do("tap exit");
                 phone.Until("tap credit", s => phone.Items("plans").Length > 0);
                 phone.Do("tap next");
-                Assert.Equal(new[] { "Баку *", "Гянджа", "Ленкорань", "Сумгаит", "Шеки" }, TheCitiesOfStepThree(phone));
+                phone.Do("type name Aysel");
+                phone.Do("type mobile 5551234");
+                phone.Do("type passport 1234567");
+                phone.Do("type pin 5ZK2L9P");
+                phone.Until("tap imageButton1", s => phone.Items("regCity").SequenceEqual(new[] { "Bakı *", "Gəncə", "Lənkəran", "Şəki", "Sumqayıt" }));
+                phone.Do("tap button1");
+                phone.Until("choose 1", s => phone.Items("regCity").SequenceEqual(new[] { "Баку *", "Гянджа", "Ленкорань", "Сумгаит", "Шеки" }));
             }
             using (var phone = Start(data))
                 Assert.Equal(new[] { "Телефоны", "Аксессуары", "Планшеты" }, phone.Items("categories"));
-        }
-
-        static string[] TheCitiesOfStepThree(Phone phone)
-        {
-            phone.Do("type name Aysel");
-            phone.Do("type mobile 5551234");
-            phone.Do("type passport 1234567");
-            phone.Do("type pin 5ZK2L9P");
-            phone.Do("tap imageButton1");
-            return phone.Items("regCity");
         }
 
         [Fact]
