@@ -78,9 +78,10 @@ namespace Dalrara.Droid
 
         void SetLaunge(string languageIso)
         {
-            var locale = new Locale(languageIso);
+            var locale = new Locale(languageIso.Substring(0, 2), languageIso.Substring(3));
             Locale.Default = locale;
             var config = new Android.Content.Res.Configuration() { Locale = locale };
+            ApplicationContext.Resources.UpdateConfiguration(config, ApplicationContext.Resources.DisplayMetrics);
         }
 
         protected override IMvxTrace CreateDebugTrace()

@@ -491,11 +491,16 @@ namespace Java.Util
     public class Locale
     {
         /// <summary>
-        /// "ru-RU" and "ru" both give the language "ru".
+        /// As Java's: the whole argument, lowercased, is the language ("ru-RU" gives "ru-ru").
         /// </summary>
         public Locale(string language)
         {
-            Language = language.Split('-', '_')[0].ToLowerInvariant();
+            Language = language.ToLowerInvariant();
+        }
+
+        public Locale(string language, string country)
+            : this(language)
+        {
         }
 
         public static Locale Default { get; set; } = new Locale(Android.App.Device.Language);

@@ -253,6 +253,12 @@ namespace Dalrara.Tests
                 phone.Until("tap imageButton1", s => phone.Items("regCity").SequenceEqual(new[] { "Bakı *", "Gəncə", "Lənkəran", "Şəki", "Sumqayıt" }));
                 phone.Do("tap button1");
                 phone.Until("choose 1", s => phone.Items("regCity").SequenceEqual(new[] { "Баку *", "Гянджа", "Ленкорань", "Сумгаит", "Шеки" }));
+                Assert.Contains("dialog \"Выберите язык\"", phone.Do("tap button1"));
+                phone.Until("choose 0", s => phone.Items("regCity").SequenceEqual(new[] { "Bakı *", "Gəncə", "Lənkəran", "Şəki", "Sumqayıt" }));
+                Assert.StartsWith("[Credit2]", phone.Do("tap exit"));
+                phone.Do("tap button1");
+                phone.Do("choose 1");
+                Assert.Contains("dialog \"Выберите язык\"", phone.Do("tap button1"));
             }
             using (var phone = Start(data))
                 Assert.Equal(new[] { "Телефоны", "Аксессуары", "Планшеты" }, phone.Items("categories"));

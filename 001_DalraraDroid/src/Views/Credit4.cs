@@ -147,7 +147,7 @@ namespace Dalrara.Droid.Views
 
         void SetLaunge(string languageIso)
         {
-            var locale = new Locale(languageIso);
+            var locale = new Locale(languageIso.Substring(0, 2), languageIso.Substring(3));
             Locale.Default = locale;
             var config = new Android.Content.Res.Configuration() { Locale = locale };
             BaseContext.Resources.UpdateConfiguration(config, BaseContext.Resources.DisplayMetrics);

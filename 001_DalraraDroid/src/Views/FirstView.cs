@@ -154,7 +154,7 @@ namespace Dalrara.Droid.Views
 
 		private void SetLaunge(string languageIso)
 		{
-			var locale = new Java.Util.Locale (languageIso);
+			var locale = new Java.Util.Locale (languageIso.Substring (0, 2), languageIso.Substring (3));
 			Java.Util.Locale.Default = locale;
 			var config = new Android.Content.Res.Configuration { Locale = locale };
 			BaseContext.Resources.UpdateConfiguration (config, BaseContext.Resources.DisplayMetrics);
