@@ -101,6 +101,8 @@ namespace Dalrara.Tests
                 phone.Do("type comment after six");
                 phone.Do("tap SaveCash");
                 Assert.Contains("dialog \"Diqqət\" \"Sifarişiniz qəbul olundu, tezliklə sizinlə əlaqə saxlanılacaq\"", phone.Screen);
+                phone.Do("back");
+                Assert.DoesNotContain("dialog", phone.Do("tap SaveCash"));
                 Assert.Equal("1|450|Qızıl zəmanət (3 il) + 45 AZN|45|2|aysel@mail.az|051|5551234|Nizami 5|after six",
                     Stored("SELECT product_id, product_price, warranty_type, warranty_cost, qty, email, phone_prefix, phone_number, delivery_address, notes FROM oc_cash_applications WHERE customer = 'Cash Customer " + Run + "'"));
                 phone.Until("wait 100", s => s.StartsWith("[Telephones]"));
@@ -212,6 +214,8 @@ namespace Dalrara.Tests
                 phone.Do("tap noWork");
                 phone.Do("tap btn_ok");
                 Assert.Contains("Sifarişiniz qəbul olundu", phone.Screen);
+                phone.Do("back");
+                Assert.DoesNotContain("dialog", phone.Do("tap btn_ok"));
 
                 var details = "product, price, downpayment, duration, warranty, monthly, uid, id_prefix, id, birthday, reg_city, reg_address, home_phone, mob_phone_prefix, mob_phone, live_city, company";
                 Assert.Equal("Samsung Galaxy S4|450|100|12|45|36 AZN|5ZK2L9P|AZE №|1234567|1990-05-17 00:00:00|Bakı|Nizami 5|4981234|055|5551234|Bakı|Azersu",

@@ -40,6 +40,9 @@ namespace Dalrara.Droid.Views
             var save = FindViewById<Button>(Resource.Id.SaveCash);
             save.Click += (param0, param1) =>
             {
+                // While the confirmation delay runs, the order is already made.
+                if (timer.Enabled)
+                    return;
                 var org = ViewModel.CheckPopulateFields();
 
                 var alert = new AlertDialog.Builder(this);

@@ -56,6 +56,9 @@ namespace Dalrara.Droid.Views
             var button = FindViewById<Button>(Resource.Id.btn_ok);
             button.Click += (param0, param1) =>
             {
+                // While the confirmation delay runs, the order is already made.
+                if (timer.Enabled)
+                    return;
                 var org = ViewModel.CheckPopulateFields();
 
                 var alert = new AlertDialog.Builder(this);
