@@ -295,8 +295,15 @@ namespace Dalrara.Tests
                 Assert.Contains("<string name=\"Password\">Bahar2014</string>", File.ReadAllText(preferences));
             }
             _server.AwaitRequests("applogin.json?u=aysel&p=Bahar2014", signIns + 1);
-            using (Start(data))
+            _server.Rows("INSERT INTO oc_customer (login, password, firstname, lastname, email) VALUES ('nigar" + Run + "', SHA2('Yaz&2015', 256), 'Nigar', 'Əliyeva', 'nigar@mail.az')");
+            using (var phone = Start(data))
+            {
                 _server.AwaitRequests("applogin.json?u=aysel&p=Bahar2014", signIns + 2);
+                phone.Do("tap changeLanguage");
+                phone.Do("type loginEdit nigar" + Run);
+                phone.Do("type passwordEdit Yaz&2015");
+                phone.Until("tap loginButton", "[FirstView]");
+            }
         }
     }
 }

@@ -42,36 +42,40 @@ namespace Dalrara.Core.Services
             {
                 webRequest.BeginGetResponse(result =>
                 {
-                    using (var response = (HttpWebResponse)webRequest.EndGetResponse(result))
+                    try
                     {
-                        bool IsFirst = true;
-                        body = new StreamReader(response.GetResponseStream()).ReadToEnd();
-                        body = body.Replace("\n", "");
-                        body = body.Replace("\t", "");
-                        XDocument xml = XDocument.Parse(body);
-                        var credits = new List<Telephone>();
-                        foreach (var item in xml.Root.Elements("line"))
+                        using (var response = (HttpWebResponse)webRequest.EndGetResponse(result))
                         {
-                            var credit = new Telephone();
-                            foreach (var it in item.Elements())
+                            bool IsFirst = true;
+                            body = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                            body = body.Replace("\n", "");
+                            body = body.Replace("\t", "");
+                            XDocument xml = XDocument.Parse(body);
+                            var credits = new List<Telephone>();
+                            foreach (var item in xml.Root.Elements("line"))
                             {
-                                if (it.Name == "DownPayment")
-                                    credit.Name = it.Value;
-                                if (it.Name == "Months")
-                                    credit.Price = it.Value;
-                                if (it.Name == "MonthlyPayment")
-                                    credit.Id = it.Value +" AZN";
+                                var credit = new Telephone();
+                                foreach (var it in item.Elements())
+                                {
+                                    if (it.Name == "DownPayment")
+                                        credit.Name = it.Value;
+                                    if (it.Name == "Months")
+                                        credit.Price = it.Value;
+                                    if (it.Name == "MonthlyPayment")
+                                        credit.Id = it.Value +" AZN";
+                                }
+                                credit.ImageUrl = "http://shop.example/images/app_img/f_chk_off.png";
+                                if (IsFirst)
+                                {
+                                    credit.ImageUrl = "http://shop.example/images/app_img/f_chk_on.png";
+                                    IsFirst = false;
+                                }
+                                credits.Add(credit);
                             }
-                            credit.ImageUrl = "http://shop.example/images/app_img/f_chk_off.png ";
-                            if (IsFirst)
-                            {
-                                credit.ImageUrl = "http://shop.example/images/app_img/f_chk_on.png";
-                                IsFirst = false;
-                            }
-                            credits.Add(credit);
+                            EventReturnDate(credits, new EventArgs());
                         }
-                        EventReturnDate(credits, new EventArgs());
                     }
+                    catch { }
                 }, null);
             }
             catch
@@ -92,12 +96,16 @@ namespace Dalrara.Core.Services
             {
                 webRequest.BeginGetResponse(result =>
                 {
-                    using (var response = (HttpWebResponse)webRequest.EndGetResponse(result))
+                    try
                     {
+                        using (var response = (HttpWebResponse)webRequest.EndGetResponse(result))
+                        {
 
-                        body = new StreamReader(response.GetResponseStream()).ReadToEnd();
-                        EventReturnDate(body, new EventArgs());
+                            body = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                            EventReturnDate(body, new EventArgs());
+                        }
                     }
+                    catch { }
                 }, null);
             }
             catch
@@ -121,6 +129,11 @@ namespace Dalrara.Core.Services
             {
                 webRequest.BeginGetResponse(result =>
                 {
+                    try
+                    {
+                        webRequest.EndGetResponse(result).Close();
+                    }
+                    catch { }
                 }, null);
             }
             catch
@@ -138,7 +151,7 @@ namespace Dalrara.Core.Services
              string zap_p = "";
 
              zap_p = "insert into oc_applications (status,recieved,user_id,expert_id,carrier_id,campaign_id,source)values('" + "1" + "',CURRENT_TIMESTAMP (),'" + "0" + "','" + "0" + "','" + "0" + "','" + EscapeSql(App.Campaign) + "','" + "1" + "'); " +
-                    "SET @app_id  = (SELECT oc_applications.app_id FROM oc_applications ORDER BY oc_applications.app_id DESC LIMIT 1) ";
+                    "SET @app_id  = LAST_INSERT_ID() ";
 
              if(App.ViewModel.ListSelectAccessories!=null)
              {
@@ -195,7 +208,11 @@ namespace Dalrara.Core.Services
              {
                  webRequest.BeginGetResponse(result =>
                  {
-
+                     try
+                     {
+                         webRequest.EndGetResponse(result).Close();
+                     }
+                     catch { }
                  }, null);
              }
              catch
@@ -209,7 +226,7 @@ namespace Dalrara.Core.Services
          public void ZapAuthorization(string Login, string Password)
          {
             body = "";
-            var webRequest = (HttpWebRequest)WebRequest.Create("http://api.shop.example/applogin.json?u="+Login+"&p="+Password);
+            var webRequest = (HttpWebRequest)WebRequest.Create("http://api.shop.example/applogin.json?u="+Uri.EscapeDataString(Login)+"&p="+Uri.EscapeDataString(Password));
             CookieContainer cookieContainer = new CookieContainer();
             webRequest.Credentials = new NetworkCredential("api-user@shop.example", "API_PASSWORD_PLACEHOLDER");
             webRequest.CookieContainer = cookieContainer;
@@ -218,21 +235,26 @@ namespace Dalrara.Core.Services
             {
                 webRequest.BeginGetResponse(result =>
                 {
-                    using (var response = (HttpWebResponse)webRequest.EndGetResponse(result))
+                    try
                     {
+                        using (var response = (HttpWebResponse)webRequest.EndGetResponse(result))
+                        {
 
-                        body = new StreamReader(response.GetResponseStream()).ReadToEnd();
-                        if(body == "false")
-                        {
-                            App.Authorized = false;
-                            EventReturnDate(false, new EventArgs());
-                        }
-                        else
-                        {
-                            App.Authorized = true;
-                            EventReturnDate(true, new EventArgs());
+                            body = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                            // Only the customer, a JSON object, signs in.
+                            if(!body.TrimStart().StartsWith("{"))
+                            {
+                                App.Authorized = false;
+                                EventReturnDate(false, new EventArgs());
+                            }
+                            else
+                            {
+                                App.Authorized = true;
+                                EventReturnDate(true, new EventArgs());
+                            }
                         }
                     }
+                    catch { }
                 }, null);
             }
             catch
