@@ -503,12 +503,11 @@ namespace Dalrara.Core
 			if (CreditID == "1" || CreditID == "5")
 			{
 
-				int price = 0;
+				decimal price = 0;
 				// An empty or non-numeric price leaves price at 0, which falls into the cheapest
-				// band ("15"). Convert.ToInt32 also rejects decimal strings, so "99.5" is treated
-				// as 0.
+				// band ("15"). A decimal price such as "150.0000" keeps its value.
 				try {
-					price = Convert.ToInt32(product_price);
+					price = Convert.ToDecimal(product_price, System.Globalization.CultureInfo.InvariantCulture);
 				} catch {
 				}
 				if (price < 101) {return "15";}

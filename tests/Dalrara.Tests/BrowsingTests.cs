@@ -1,5 +1,9 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using Dalrara.Core;
+using Dalrara.Core.ViewModels;
 using Xunit;
 
 namespace Dalrara.Tests
@@ -116,6 +120,28 @@ namespace Dalrara.Tests
                 Assert.Contains("\"Nokia\"", phone.View("title"));
                 Assert.Equal(new[] { "Nokia 105 | 35 AZN", "Nokia Asha 300 | 90 AZN", "Nokia Lumia 520 | 190 AZN" }, phone.Items("phones"));
             }
+        }
+
+        /// <summary>
+        /// The view model alone, against the server: the subcategory picked before the groups have
+        /// arrived is the one whose groups are shown.
+        /// </summary>
+        [Fact]
+        public void ASubcategoryPickedBeforeTheGroupsArriveShowsItsOwnGroups()
+        {
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + _server.Port);
+            App.Language = "1";
+            var model = new CategorysViewModel();
+            model.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == "SelectedItem" && model.SelectedItem == model.ListCategorysDetal[0])
+                    model.SelectedItem = model.ListCategorysDetal[1];
+            };
+            model.Init("1", "Telefonlar");
+            var deadline = DateTime.Now.AddSeconds(10);
+            while (model.CategorysDetalMy == null && DateTime.Now < deadline)
+                System.Threading.Thread.Sleep(50);
+            Assert.Equal(new[] { "Nokia" }, model.CategorysDetalMy.Select(t => t.Name));
         }
 
         [Fact]

@@ -49,8 +49,8 @@ namespace Dalrara.Tests
         public void TheGoldWarrantyFeeFollowsThePriceBandOnlyForCreditTypesOneAndFive()
         {
             App.CreditID = "1";
-            var bands = new[] { "", "100", "101", "200", "201", "300", "301" };
-            var fees = new[] { "15", "15", "25", "25", "35", "35", "45" };
+            var bands = new[] { "", "100", "101", "150.0000", "200", "201", "300", "301" };
+            var fees = new[] { "15", "15", "25", "25", "25", "35", "35", "45" };
             for (var i = 0; i < bands.Length; i++)
             {
                 App.product_price = bands[i];

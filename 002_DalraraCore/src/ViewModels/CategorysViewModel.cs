@@ -107,8 +107,8 @@ namespace Dalrara.Core.ViewModels
         }
 
         /// <summary>
-        /// Assigning a list here starts the second query unless the id is "6". The order of the two
-        /// loads therefore depends on this setter, not on the caller.
+        /// Assigning a non-empty list here starts the second query unless the id is "6". The order of
+        /// the two loads therefore depends on this setter, not on the caller.
         /// </summary>
         public List<Telephone> ListCategorysDetal
         {
@@ -116,7 +116,7 @@ namespace Dalrara.Core.ViewModels
             set
             {
                 _ListCategorysDetal = value;
-                if (value != null && _id != "6")
+                if (value != null && value.Count > 0 && _id != "6")
                 {
                     // Builds an OR of parent ids. For example, ids 10 and 12 give
                     // "(oc_category.parent_id = 10 or oc_category.parent_id = 12)". The check
@@ -144,8 +144,8 @@ namespace Dalrara.Core.ViewModels
 
         /// <summary>
         /// Receives the grandchild rows. For id "6" every row is shown. Otherwise only the children
-        /// of the first list entry are shown, which matches the default selection made in
-        /// _EventListCategorysDetal.
+        /// of the selected entry are shown: the default one made in _EventListCategorysDetal, or the
+        /// one picked before the rows arrived.
         /// </summary>
         private void _EventCategorysDetal(object sender, EventArgs e)
         {
@@ -156,7 +156,7 @@ namespace Dalrara.Core.ViewModels
             }
             else
             {
-                CategorysDetalMy = CategorysDetal.FindAll(bk => bk.parent_id == ListCategorysDetal[0].Id);
+                CategorysDetalMy = CategorysDetal.FindAll(bk => bk.parent_id == SelectedItem.Id);
             }
         }
 
@@ -199,7 +199,8 @@ namespace Dalrara.Core.ViewModels
 
         /// <summary>
         /// Each new selection rebuilds CategorysDetalMy from the rows already loaded in
-        /// CategorysDetal, filtered to children of the chosen entry.
+        /// CategorysDetal, filtered to children of the chosen entry; before they have loaded,
+        /// _EventCategorysDetal filters them when they arrive.
         /// </summary>
         public Telephone SelectedItem
         {
@@ -207,7 +208,8 @@ namespace Dalrara.Core.ViewModels
             set
             {
                 _selectedItem = value;
-                CategorysDetalMy = CategorysDetal.FindAll(bk => bk.parent_id == value.Id);
+                if (CategorysDetal != null)
+                    CategorysDetalMy = CategorysDetal.FindAll(bk => bk.parent_id == value.Id);
                 RaisePropertyChanged(() => SelectedItem);
             }
         }

@@ -257,19 +257,21 @@ namespace Dalrara.Core.ViewModels
 			get { return _RetPrice; }
 			set { _RetPrice = value; RaisePropertyChanged (() => RetPrice); }
 		}
-		private string _ImageUrl = "http://shop.example/images/app_img/f_chk_off.png ";
+		private string _ImageUrl = "http://shop.example/images/app_img/f_chk_off.png";
 		public string ImageUrl
 		{
 			get { return _ImageUrl; }
 			set { _ImageUrl = value; RaisePropertyChanged (() => ImageUrl); }
 		}
 
+		private ObmenWelmevio _LastRefresh;
 		public void RefreshSumm()
 		{
 			ObmenWelmevio MyRun = new ObmenWelmevio ();
-			MyRun.EventReturnDate += new EventHandler (_EventRefresh);
+			_LastRefresh = MyRun;
+			MyRun.EventReturnDate += (sender, e) => { if (_LastRefresh == MyRun) _EventRefresh (sender, e); };
 			// The total is worked out by the service from the product price, term, plan name and
-			// product id; the reply arrives in _EventRefresh.
+			// product id; the reply arrives in _EventRefresh, unless a later request has been made.
 			MyRun.RefreshSumm ( App.product_price, SelectedItemPeriodP.Name, LinkPrice, _id);
 		}
 
