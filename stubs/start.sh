@@ -15,4 +15,4 @@ until (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do
   sleep 0.2
 done
 http_proxy="http://127.0.0.1:$port" PHONE_DATA="${PHONE_DATA:-$root/.phone-data}" \
-  dotnet "$root/stubs/Phone/bin/Debug/net10.0/Phone.dll" "$root/001_DalraraDroid/bin/Debug/net10.0/Dalrara.Droid.dll"
+  dotnet "$root/stubs/Phone/bin/Debug/net10.0/Phone.dll" "$root/Dalrara.Droid/bin/Debug/net10.0/Dalrara.Droid.dll"

@@ -133,7 +133,7 @@ namespace Dalrara.Tests
         {
             _ownDataDirectory = dataDirectory == null;
             DataDirectory = dataDirectory ?? Path.Combine(Path.GetTempPath(), "dalrara-test-" + Guid.NewGuid().ToString("N"));
-            var start = new ProcessStartInfo("dotnet", "\"" + Build.Output("stubs/Phone", "Phone.dll") + "\" \"" + Build.Output("001_DalraraDroid", "Dalrara.Droid.dll") + "\"")
+            var start = new ProcessStartInfo("dotnet", "\"" + Build.Output("stubs/Phone", "Phone.dll") + "\" \"" + Build.Output("Dalrara.Droid", "Dalrara.Droid.dll") + "\"")
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
