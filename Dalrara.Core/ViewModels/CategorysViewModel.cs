@@ -238,7 +238,7 @@ namespace Dalrara.Core.ViewModels
         /// </summary>
         private void DoSelectItem(Telephone item)
         {
-            ShowViewModel<TelephonesListViewModel>(new i<String, String>(item.Id, item.Name));
+            ShowViewModel<TelephonesListViewModel>(new { id = item.Id, NameP = item.Name });
         }
 
         public bool IsChosen
@@ -274,7 +274,7 @@ namespace Dalrara.Core.ViewModels
         /// </summary>
         public void DoGoListView()
         {
-            ShowViewModel<TelephonesListViewModel>(new i<String, String>("111111", SearchText));
+            ShowViewModel<TelephonesListViewModel>(new { id = "111111", NameP = SearchText });
         }
 
         public string SearchText
