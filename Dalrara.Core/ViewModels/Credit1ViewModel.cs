@@ -143,10 +143,10 @@ namespace Dalrara.Core.ViewModels
 			get { _ItemSelectedCommand = _ItemSelectedCommand ?? new MvxCommand<Telephone>(DoSelectItem); return _ItemSelectedCommand; }
 		}
 
-		private MvxCommand<Telephone> _ItemSelectedCommandСredit;
-		public System.Windows.Input.ICommand ItemSelectedCommandСredit
+		private MvxCommand<Telephone> _ItemSelectedCommandCredit;
+		public System.Windows.Input.ICommand ItemSelectedCommandCredit
 		{
-			get { _ItemSelectedCommandСredit = _ItemSelectedCommandСredit ?? new MvxCommand<Telephone>(DoSelectItemCredit); return _ItemSelectedCommandСredit; }
+			get { _ItemSelectedCommandCredit = _ItemSelectedCommandCredit ?? new MvxCommand<Telephone>(DoSelectItemCredit); return _ItemSelectedCommandCredit; }
 		}
 
 		/// <summary>
