@@ -38,16 +38,14 @@ namespace Dalrara.Droid.Views
             Window.AddFlags(WindowManagerFlags.Fullscreen);
 
             var save = FindViewById<Button>(Resource.Id.SaveCash);
-            save.Click += (param0, param1) =>
+            save.Click += (sender, e) =>
             {
                 // While the confirmation delay runs, the order is already made.
                 if (timer.Enabled)
                     return;
-                var org = ViewModel.CheckPopulateFields();
-
                 var alert = new AlertDialog.Builder(this);
 
-                if (!(org))
+                if (!ViewModel.CheckPopulateFields())
                 {
                     alert.SetTitle(Resource.String.CheckDataError1);
                     alert.SetMessage(Resource.String.CheckDataError2);
@@ -75,7 +73,7 @@ namespace Dalrara.Droid.Views
 
 
             var call = FindViewById<ImageButton>(Resource.Id.CallButton);
-            call.Click += (param0, param1) =>
+            call.Click += (sender, e) =>
             {
                 var uri = Uri.Parse("tel:*0171");
                 // ActionCall places the call without a confirmation screen and needs the
@@ -85,7 +83,7 @@ namespace Dalrara.Droid.Views
             };
 
             var language = FindViewById<ImageButton>(Resource.Id.button1);
-            language.Click += (param0, param1) =>
+            language.Click += (sender, e) =>
             {
                 ShowDialog(ListDialog);
             };
@@ -131,11 +129,11 @@ namespace Dalrara.Droid.Views
         void ListClicked(object sender, DialogClickEventArgs args)
         {
             var settings = new Settings();
-            var agarrays = Resources.GetStringArray(Resource.Array.language_arrays);
+            var languages = Resources.GetStringArray(Resource.Array.language_arrays);
 
             // Matching is by the displayed text. Any entry other than this exact string selects
             // Azerbaijani.
-            if (agarrays[args.Which] == "Русский язык")
+            if (languages[args.Which] == "Русский язык")
             {
                 settings.SaveSettings("Language", "2");
                 Core.App.Language = "2";

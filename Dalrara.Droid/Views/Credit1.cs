@@ -34,7 +34,7 @@ namespace Dalrara.Droid.Views
             Window.AddFlags(WindowManagerFlags.Fullscreen);
 
             var picNumeditText = FindViewById<EditText>(Resource.Id.editText1);
-            picNumeditText.Click += (param0, param1) =>
+            picNumeditText.Click += (sender, e) =>
                 {
     
                     ViewModel.RefreshImageUrl();
@@ -63,7 +63,7 @@ namespace Dalrara.Droid.Views
                };
 
             var call = FindViewById<ImageButton>(Resource.Id.CallButton);
-            call.Click += (param0, param1) =>
+            call.Click += (sender, e) =>
             {
                 // ActionCall dials without a confirmation screen and needs the CALL_PHONE
                 // permission.
@@ -73,7 +73,7 @@ namespace Dalrara.Droid.Views
             };
 
             var language = FindViewById<ImageButton>(Resource.Id.button1);
-            language.Click += (param0, param1) =>
+            language.Click += (sender, e) =>
             {
                 ShowDialog(ListDialog);
             };
@@ -122,10 +122,10 @@ namespace Dalrara.Droid.Views
         void ListClicked(object sender, DialogClickEventArgs args)
         {
             var settings = new Settings();
-            var agarrays = Resources.GetStringArray(Resource.Array.language_arrays);
+            var languages = Resources.GetStringArray(Resource.Array.language_arrays);
 
             // Matching is on the displayed text; any other entry selects Azerbaijani.
-            if (agarrays[args.Which] == "Русский язык")
+            if (languages[args.Which] == "Русский язык")
             {
                 settings.SaveSettings("Language", "2");
                 Core.App.Language = "2";

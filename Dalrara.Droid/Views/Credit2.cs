@@ -39,7 +39,7 @@ namespace Dalrara.Droid.Views
             Window.AddFlags(WindowManagerFlags.Fullscreen);
 
             datePickerText = FindViewById<EditText>(Resource.Id.editText1);
-            datePickerText.Click += (param0, param1) =>
+            datePickerText.Click += (sender, e) =>
                 {
                     ShowDialog(DATE_DIALOG_ID);
                 };
@@ -47,7 +47,7 @@ namespace Dalrara.Droid.Views
             UpdateDisplay();
 
             var call = FindViewById<ImageButton>(Resource.Id.CallButton);
-            call.Click += (param0, param1) =>
+            call.Click += (sender, e) =>
             {
                 var uri = Uri.Parse("tel:*0171");
                 var intent = new Intent(Intent.ActionCall, uri);
@@ -55,7 +55,7 @@ namespace Dalrara.Droid.Views
             };
 
             var language = FindViewById<ImageButton>(Resource.Id.button1);
-            language.Click += (param0, param1) =>
+            language.Click += (sender, e) =>
             {
                 ShowDialog(ListDialog);
             };
@@ -66,13 +66,11 @@ namespace Dalrara.Droid.Views
 
 
             var button = FindViewById<ImageButton>(Resource.Id.imageButton1);
-            button.Click += (param0, param1) =>
+            button.Click += (sender, e) =>
             {
-                var org = ViewModel.CheckPopulateFields();
-
                 var alert = new AlertDialog.Builder(this);
 
-                if (!(org))
+                if (!ViewModel.CheckPopulateFields())
                 {
                     alert.SetTitle(Resource.String.CheckDataError1);
                     alert.SetMessage(Resource.String.CheckDataError2);
@@ -149,10 +147,10 @@ namespace Dalrara.Droid.Views
         void ListClicked(object sender, DialogClickEventArgs args)
         {
             var settings = new Settings();
-            var agarrays = Resources.GetStringArray(Resource.Array.language_arrays);
+            var languages = Resources.GetStringArray(Resource.Array.language_arrays);
 
             // Matching is on the displayed text; any other entry selects Azerbaijani.
-            if (agarrays[args.Which] == "Русский язык")
+            if (languages[args.Which] == "Русский язык")
             {
                 settings.SaveSettings("Language", "2");
                 Core.App.Language = "2";

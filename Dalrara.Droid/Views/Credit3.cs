@@ -33,7 +33,7 @@ namespace Dalrara.Droid.Views
             Window.AddFlags(WindowManagerFlags.Fullscreen);
 
             var call = FindViewById<ImageButton>(Resource.Id.CallButton);
-            call.Click += (param0, param1) =>
+            call.Click += (sender, e) =>
             {
                 // ActionCall dials without a confirmation screen and needs the CALL_PHONE
                 // permission.
@@ -43,7 +43,7 @@ namespace Dalrara.Droid.Views
             };
 
             var language = FindViewById<ImageButton>(Resource.Id.button1);
-            language.Click += (param0, param1) =>
+            language.Click += (sender, e) =>
             {
                 ShowDialog(ListDialog);
             };
@@ -56,13 +56,11 @@ namespace Dalrara.Droid.Views
             // The form moves on to step four only when CheckPopulateFields passes. This step
             // creates no order.
             var button = FindViewById<ImageButton>(Resource.Id.imageButton1);
-            button.Click += (param0, param1) =>
+            button.Click += (sender, e) =>
             {
-                var org = ViewModel.CheckPopulateFields();
-
                 var alert = new AlertDialog.Builder(this);
 
-                if (!(org))
+                if (!ViewModel.CheckPopulateFields())
                 {
                     alert.SetTitle(Resource.String.CheckDataError1);
                     alert.SetMessage(Resource.String.CheckDataError2);
@@ -115,10 +113,10 @@ namespace Dalrara.Droid.Views
         void ListClicked(object sender, DialogClickEventArgs args)
         {
             var settings = new Settings();
-            var agarrays = Resources.GetStringArray(Resource.Array.language_arrays);
+            var languages = Resources.GetStringArray(Resource.Array.language_arrays);
 
             // Matching is on the displayed text; any other entry selects Azerbaijani.
-            if (agarrays[args.Which] == "Русский язык")
+            if (languages[args.Which] == "Русский язык")
             {
                 settings.SaveSettings("Language", "2");
                 Core.App.Language = "2";

@@ -33,7 +33,7 @@ namespace Dalrara.Droid.Views
             Window.AddFlags(WindowManagerFlags.Fullscreen);
 
             var call = FindViewById<ImageButton>(Resource.Id.CallButton);
-            call.Click += (param0, param1) =>
+            call.Click += (sender, e) =>
             {
                 var uri = Uri.Parse("tel:*0171");
                 // ActionCall dials straight away without a confirmation screen and needs the
@@ -43,7 +43,7 @@ namespace Dalrara.Droid.Views
             };
 
             var language = FindViewById<ImageButton>(Resource.Id.button1);
-            language.Click += (param0, param1) =>
+            language.Click += (sender, e) =>
             {
                 ShowDialog(ListDialog);
             };
@@ -54,16 +54,14 @@ namespace Dalrara.Droid.Views
 
 
             var button = FindViewById<Button>(Resource.Id.btn_ok);
-            button.Click += (param0, param1) =>
+            button.Click += (sender, e) =>
             {
                 // While the confirmation delay runs, the order is already made.
                 if (timer.Enabled)
                     return;
-                var org = ViewModel.CheckPopulateFields();
-
                 var alert = new AlertDialog.Builder(this);
 
-                if (!(org))
+                if (!ViewModel.CheckPopulateFields())
                 {
                     alert.SetTitle(Resource.String.CheckDataError1);
                     alert.SetMessage(Resource.String.CheckDataError2);
@@ -127,10 +125,10 @@ namespace Dalrara.Droid.Views
         void ListClicked(object sender, DialogClickEventArgs args)
         {
             var settings = new Settings();
-            var agarrays = Resources.GetStringArray(Resource.Array.language_arrays);
+            var languages = Resources.GetStringArray(Resource.Array.language_arrays);
 
             // Matches on the displayed text; any other entry selects Azerbaijani.
-            if (agarrays[args.Which] == "Русский язык")
+            if (languages[args.Which] == "Русский язык")
             {
                 settings.SaveSettings("Language", "2");
                 Core.App.Language = "2";
