@@ -38,8 +38,8 @@ namespace Dalrara.Droid
             // Sign-in is restored only when a password was saved.
             if (pass != "")
             {
-                var rs = new ObmenWelmevio();
-                rs.ZapAuthorization(login, pass);
+                var signIn = new ObmenWelmevio();
+                signIn.ZapAuthorization(login, pass);
             }
             // определение и установка языка
             string language = settings.RetrieveSettings("Language");

@@ -363,14 +363,14 @@ namespace Dalrara.Core.Services
                 EventReturnDate(Telephones, new EventArgs());
                 return;
             }
-            Telephone Telephone0 = new Telephone();
-            Telephone0.ImageUrl = _ImageP;
-            Telephones.Add(Telephone0);
+            Telephone firstImage = new Telephone();
+            firstImage.ImageUrl = _ImageP;
+            Telephones.Add(firstImage);
             XmlS = XmlS.Replace("\\", "");
             XmlS = XmlS.Replace("[", "");
             XmlS = XmlS.Replace("]", "");
-            var xx = XmlS.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-            foreach (var item in xx)
+            var imagePaths = XmlS.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+            foreach (var item in imagePaths)
             {
                 var Telephone = new Telephone();
                 Telephone.IsChosen = false;

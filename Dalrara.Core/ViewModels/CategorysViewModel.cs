@@ -60,19 +60,19 @@ namespace Dalrara.Core.ViewModels
             if (id == "6")
             {
                 _id = "6";
-                var t = new ObmenWelmevio();
-                t.EventReturnDate += _EventCategorysDetal;
+                var groupsRequest = new ObmenWelmevio();
+                groupsRequest.EventReturnDate += _EventCategorysDetal;
 
-                t.RunZap("SELECT oc_category.category_id, oc_category.parent_id, oc_category_description.name, oc_category_description.image" +
+                groupsRequest.RunZap("SELECT oc_category.category_id, oc_category.parent_id, oc_category_description.name, oc_category_description.image" +
                          " FROM oc_category LEFT JOIN oc_category_description ON oc_category_description.category_id=oc_category.category_id" +
                          " where oc_category.parent_id =6 and oc_category.status =1 and oc_category_description.language_id=" + App.Language);
 
             }
             else
             {
-                var t = new ObmenWelmevio();
-                t.EventReturnDate += _EventListCategorysDetal;
-                t.RunZap(
+                var subcategoriesRequest = new ObmenWelmevio();
+                subcategoriesRequest.EventReturnDate += _EventListCategorysDetal;
+                subcategoriesRequest.RunZap(
                     "SELECT oc_category.category_id,oc_category_description.Name FROM oc_category LEFT JOIN oc_category_description ON oc_category_description.category_id = oc_category.category_id " +
                     "WHERE  oc_category.parent_id=" + OnlyDigits(id) + " and oc_category.status=1 and oc_category_description.language_id="+ App.Language + " ORDER BY oc_category.sort_order ASC");
                 // Only the non-"6" path records the parent id in App.parent_category.
@@ -86,9 +86,9 @@ namespace Dalrara.Core.ViewModels
         /// </summary>
         public void initialization()
         {
-            var t = new ObmenWelmevio();
-            t.EventReturnDate += _EventListCategorysDetal;
-            t.RunZap(
+            var subcategoriesRequest = new ObmenWelmevio();
+            subcategoriesRequest.EventReturnDate += _EventListCategorysDetal;
+            subcategoriesRequest.RunZap(
                     "SELECT oc_category.category_id,oc_category_description.Name FROM oc_category LEFT JOIN oc_category_description ON oc_category_description.category_id = oc_category.category_id " +
                     "WHERE  oc_category.parent_id=" + OnlyDigits(_id) + " and oc_category.status=1 and oc_category_description.language_id="+ App.Language + " ORDER BY oc_category.sort_order ASC");
         }
@@ -122,21 +122,21 @@ namespace Dalrara.Core.ViewModels
                     // "(oc_category.parent_id = 10 or oc_category.parent_id = 12)". The check
                     // against "(" tells the first term apart from the rest, so no leading " or "
                     // is added.
-                    string t = "(";
-                    foreach (Telephone q in value)
+                    string parentFilter = "(";
+                    foreach (Telephone subcategory in value)
                     {
-                        if (t != "(")
+                        if (parentFilter != "(")
                         {
-                            t = t + " or ";
+                            parentFilter = parentFilter + " or ";
                         }
-                        t = t + "oc_category.parent_id = " + OnlyDigits(q.Id);
+                        parentFilter = parentFilter + "oc_category.parent_id = " + OnlyDigits(subcategory.Id);
                     }
-                    t = t + ")";
-                    var s = new ObmenWelmevio();
-                    s.EventReturnDate += _EventCategorysDetal;
-                    s.RunZap("SELECT oc_category.category_id, oc_category.parent_id, oc_category_description.name, oc_category_description.image" +
+                    parentFilter = parentFilter + ")";
+                    var groupsRequest = new ObmenWelmevio();
+                    groupsRequest.EventReturnDate += _EventCategorysDetal;
+                    groupsRequest.RunZap("SELECT oc_category.category_id, oc_category.parent_id, oc_category_description.name, oc_category_description.image" +
                          " FROM oc_category,oc_category_description where oc_category_description.category_id=oc_category.category_id and " +
-                             t + " and oc_category.status =1 and oc_category_description.language_id=" + App.Language);
+                             parentFilter + " and oc_category.status =1 and oc_category_description.language_id=" + App.Language);
                 }
                 RaisePropertyChanged(() => ListCategorysDetal);
             }

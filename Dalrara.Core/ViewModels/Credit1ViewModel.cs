@@ -55,18 +55,18 @@ namespace Dalrara.Core.ViewModels
 			// value.
 			int.TryParse (id, out productId);
 
-			ObmenWelmevio MyRun = new ObmenWelmevio ();
-			MyRun.EventReturnDate += new EventHandler (_EventListAccessories);
-			MyRun.RunZap ("SELECT oc_product_accessories.accessory_id, oc_product.product_price, oc_product.credit_id , " +
+			ObmenWelmevio accessoriesRequest = new ObmenWelmevio ();
+			accessoriesRequest.EventReturnDate += _EventListAccessories;
+			accessoriesRequest.RunZap ("SELECT oc_product_accessories.accessory_id, oc_product.product_price, oc_product.credit_id , " +
 				"oc_product_details.name , oc_product_details.model, oc_product_details.thumb " +
 				"FROM oc_product_accessories " +
 				"LEFT JOIN oc_product_details on oc_product_details.product_id = oc_product_accessories.accessory_id " +
 				"LEFT JOIN oc_product ON oc_product.product_id= oc_product_accessories.accessory_id WHERE oc_product_accessories.product_id = "+productId);
 		
 
-			ObmenWelmevio MyRun1 = new ObmenWelmevio ();
-			MyRun1.EventReturnDate += new EventHandler (_EventCreditTable);
-			MyRun1.CreditTable (id);
+			ObmenWelmevio creditTableRequest = new ObmenWelmevio ();
+			creditTableRequest.EventReturnDate += _EventCreditTable;
+			creditTableRequest.CreditTable (id);
 
 			// Stored after the requests are started; RefreshSumm reads it, so a period change
 			// before this line sends a null id.
@@ -155,36 +155,36 @@ namespace Dalrara.Core.ViewModels
 		/// </summary>
 		private void DoSelectItemCredit(Telephone item)
 		{
-			var List = new List<Telephone> ();
-			foreach (var tmp in ListCreditTable) 
+			var plans = new List<Telephone> ();
+			foreach (var plan in ListCreditTable) 
 			{
-				Telephone NewTel = new Telephone ();
-				NewTel.Name = tmp.Name;
-				NewTel.Price = tmp.Price;
-				NewTel.Id = tmp.Id;
+				Telephone newPlan = new Telephone ();
+				newPlan.Name = plan.Name;
+				newPlan.Price = plan.Price;
+				newPlan.Id = plan.Id;
 				// Plans are matched by Name, so two plans with the same name would both be
 				// checked.
-				if (tmp.Name == item.Name) {
-					NewTel.ImageUrl = "http://shop.example/images/app_img/f_chk_on.png";
-					LinkPrice = NewTel.Name;
+				if (plan.Name == item.Name) {
+					newPlan.ImageUrl = "http://shop.example/images/app_img/f_chk_on.png";
+					LinkPrice = newPlan.Name;
 					// Setting the period here also runs RefreshSumm and RefreshImageUrl, which
 					// swaps ListCreditTable for an all-unchecked copy. The assignment on the last
 					// line of this method then replaces it with the list holding the checked plan,
 					// so it must stay last.
-					SelectedItemPeriodP = PeriodP [Convert.ToInt32 (NewTel.Price)-3];
+					SelectedItemPeriodP = PeriodP [Convert.ToInt32 (newPlan.Price)-3];
 					// Shows the accessory share at once, added to the previous plan-only payment,
 					// until the refreshed sum arrives in _EventRefresh.
 					RefreshSummAksessuar ();
 				}
 				else
 				{
-					NewTel.ImageUrl = "http://shop.example/images/app_img/f_chk_off.png";
+					newPlan.ImageUrl = "http://shop.example/images/app_img/f_chk_off.png";
 				}
-				List.Add (NewTel);
+				plans.Add (newPlan);
 			}
 			// A plan is checked, so the standalone check image is turned off.
 			ImageUrl = "http://shop.example/images/app_img/f_chk_off.png";
-			ListCreditTable = List;
+			ListCreditTable = plans;
 		}
 
 		/// <summary>
@@ -194,18 +194,18 @@ namespace Dalrara.Core.ViewModels
 		{
 			if (ListCreditTable == null)
 				return;
-			var List = new List<Telephone> ();
+			var plans = new List<Telephone> ();
 			ImageUrl = "http://shop.example/images/app_img/f_chk_on.png";
-			foreach (var tmp in ListCreditTable) 
+			foreach (var plan in ListCreditTable) 
 			{
-				Telephone NewTel = new Telephone ();
-				NewTel.Name = tmp.Name;
-				NewTel.Price = tmp.Price;
-				NewTel.Id = tmp.Id;
-				NewTel.ImageUrl = "http://shop.example/images/app_img/f_chk_off.png";
-				List.Add (NewTel);
+				Telephone newPlan = new Telephone ();
+				newPlan.Name = plan.Name;
+				newPlan.Price = plan.Price;
+				newPlan.Id = plan.Id;
+				newPlan.ImageUrl = "http://shop.example/images/app_img/f_chk_off.png";
+				plans.Add (newPlan);
 			}
-			ListCreditTable = List;
+			ListCreditTable = plans;
 		}
 
 		private void DoSelectItem(Telephone item)
@@ -267,12 +267,12 @@ namespace Dalrara.Core.ViewModels
 		private ObmenWelmevio _LastRefresh;
 		public void RefreshSumm()
 		{
-			ObmenWelmevio MyRun = new ObmenWelmevio ();
-			_LastRefresh = MyRun;
-			MyRun.EventReturnDate += (sender, e) => { if (_LastRefresh == MyRun) _EventRefresh (sender, e); };
+			ObmenWelmevio summRequest = new ObmenWelmevio ();
+			_LastRefresh = summRequest;
+			summRequest.EventReturnDate += (sender, e) => { if (_LastRefresh == summRequest) _EventRefresh (sender, e); };
 			// The total is worked out by the service from the product price, term, plan name and
 			// product id; the reply arrives in _EventRefresh, unless a later request has been made.
-			MyRun.RefreshSumm ( App.product_price, SelectedItemPeriodP.Name, LinkPrice, _id);
+			summRequest.RefreshSumm ( App.product_price, SelectedItemPeriodP.Name, LinkPrice, _id);
 		}
 
 
@@ -283,10 +283,10 @@ namespace Dalrara.Core.ViewModels
 			// RetPrice is reset to the plan-only payment first, so repeated calls never add the
 			// accessory share twice.
 			RetPrice = SummaCredit;
-			foreach (var tmp in ListSelectAccessories) {
+			foreach (var accessory in ListSelectAccessories) {
 				// Accessory prices arrive as text such as "120 AZN"; the suffix is stripped before
 				// parsing, so any other format makes Convert.ToInt32 throw.
-				SummA += Convert.ToInt32 (tmp.Price.Replace (" AZN", ""));
+				SummA += Convert.ToInt32 (accessory.Price.Replace (" AZN", ""));
 			}
 			if ( SelectedItemPeriodP != null)
 			SummA /= Convert.ToInt32(SelectedItemPeriodP.Name);
@@ -308,8 +308,8 @@ namespace Dalrara.Core.ViewModels
 			// later accessory changes can be recomputed without another request.
 			RetPrice = (string) sender;
 			SummaCredit = (string)sender;
-			foreach (var tmp in ListSelectAccessories) {
-				SummA += Convert.ToInt32 (tmp.Price.Replace (" AZN", ""));
+			foreach (var accessory in ListSelectAccessories) {
+				SummA += Convert.ToInt32 (accessory.Price.Replace (" AZN", ""));
 			}
 
 			// Unlike RefreshSummAksessuar this has no null check, so a reply arriving while

@@ -58,9 +58,9 @@ namespace Dalrara.Core.ViewModels
 			Name = NameP;
 			_id = id;
 			_ImageP = ImageP;
-			Telephone _new = new Telephone();
-			_new.ImageUrl = _ImageP;
-			NewListM.Add(_new);
+			Telephone firstImage = new Telephone();
+			firstImage.ImageUrl = _ImageP;
+			NewListM.Add(firstImage);
 			ObmenWelmevio imageRequest = new ObmenWelmevio();
 			imageRequest.EventReturnDate += _EventListImage;
 			imageRequest.ZapImage(id, ImageP);
@@ -130,9 +130,9 @@ namespace Dalrara.Core.ViewModels
 		
 		private void _EventListImage(object sender, EventArgs e)
 		{
-			List<Telephone> _new = (List<Telephone>)sender;
-			if (_new.Count >0)	
-				{ListImage =  (List<Telephone>)sender; VisibilityBut2 = true;};
+			List<Telephone> images = (List<Telephone>)sender;
+			if (images.Count >0)	
+				{ListImage =  images; VisibilityBut2 = true;};
 			RaisePropertyChanged(() => ListImage);
 		}
 

@@ -33,8 +33,8 @@ namespace Dalrara.Droid.Views
             SetContentView(Resource.Layout.Credit1);
             Window.AddFlags(WindowManagerFlags.Fullscreen);
 
-            var picNumeditText = FindViewById<EditText>(Resource.Id.editText1);
-            picNumeditText.Click += (sender, e) =>
+            var downPaymentEditText = FindViewById<EditText>(Resource.Id.editText1);
+            downPaymentEditText.Click += (sender, e) =>
                 {
     
                     ViewModel.RefreshImageUrl();
@@ -46,7 +46,7 @@ namespace Dalrara.Droid.Views
             // The listener sees each key before the EditText handles it. Both key down and key up
             // arrive here, so the refresh on key up reads text that already includes the typed
             // character.
-            picNumeditText.KeyPress += (sender, e) =>
+            downPaymentEditText.KeyPress += (sender, e) =>
             {
                 if (e.Event.Action == KeyEventActions.Down && e.KeyCode == Keycode.Enter)
                 {
